@@ -13,6 +13,12 @@ namespace Profiler
             List<double> characters = ReadCharactersFromInput();
 
             int countOfNumbers = characters.Count;
+            if (countOfNumbers < 2)
+            {
+                Console.Error.WriteLine("At least two numbers are needed.");
+                Environment.ExitCode = 1;
+                return;
+            }
 
             double arithmeticMean = GetArithmeticMean(characters);
 

@@ -10,9 +10,9 @@ namespace Profiler
         static void Main(string[] args)
         {
 
-            List<double> characters = ReadCharactersFromInput();
+            List<double> numbers = ReadNumbersFromInput();
 
-            int countOfNumbers = characters.Count;
+            int countOfNumbers = numbers.Count;
             if (countOfNumbers < 2)
             {
                 Console.Error.WriteLine("At least two numbers are needed.");
@@ -20,28 +20,28 @@ namespace Profiler
                 return;
             }
 
-            double arithmeticMean = GetArithmeticMean(characters);
+            double arithmeticMean = GetArithmeticMean(numbers);
 
             double sum = 0;
 
-            foreach (double number in characters)
+            foreach (double number in numbers)
             {
                 double difference = Operation.ChooseOperation(number, arithmeticMean, '-');
                 sum += Operation.ChooseOperation(difference, 2d, '^');
             }
 
-            double root = Operation.ChooseOperation(countOfNumbers, 1, '-');
+            double degreesOfFreedom = Operation.ChooseOperation(countOfNumbers, 1, '-');
 
             // Divides the summed squares by one less than the count. For 2 4 4 4 5 5 7 9 the mean
             // is 5, the sum is 32, and 32/7 ≈ 4.571, whose square root is about 2.138.
-            double result = Operation.ChooseOperation(Operation.ChooseOperation(1d, root, '/'), sum, '*');
-            Console.WriteLine(Operation.ChooseOperation(2, result, 'r'));
+            double variance = Operation.ChooseOperation(Operation.ChooseOperation(1d, degreesOfFreedom, '/'), sum, '*');
+            Console.WriteLine(Operation.ChooseOperation(2, variance, 'r'));
         }
 
-        private static List<double> ReadCharactersFromInput()
+        private static List<double> ReadNumbersFromInput()
         {
             StringBuilder charactersBuilder = new StringBuilder();
-            List<double> characters = new List<double>();
+            List<double> numbers = new List<double>();
 
             while (true)
             {
@@ -51,7 +51,7 @@ namespace Profiler
                     // Runs of separators yield no empty tokens.
                     if (charactersBuilder.Length > 0)
                     {
-                        characters.Add(Convert.ToDouble(charactersBuilder.ToString()));
+                        numbers.Add(Convert.ToDouble(charactersBuilder.ToString()));
                         charactersBuilder.Clear();
                     }
                 }
@@ -63,7 +63,7 @@ namespace Profiler
                         // last number.
                         if (charactersBuilder.Length > 0)
                         {
-                            characters.Add(Convert.ToDouble(charactersBuilder.ToString()));
+                            numbers.Add(Convert.ToDouble(charactersBuilder.ToString()));
                         }
                         break;
                     }
@@ -71,7 +71,7 @@ namespace Profiler
                 }
             }
 
-            return characters;
+            return numbers;
         }
 
         private static double GetArithmeticMean(List<double> numbers)

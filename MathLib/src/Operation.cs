@@ -79,8 +79,7 @@ public static class Operation
     }
     private static double Power(double a, double b)
     {
-        double temp = Math.Pow(a, b);
-        return temp;
+        return Math.Pow(a, b);
     }
     private static double Factorial(double a)
     {
